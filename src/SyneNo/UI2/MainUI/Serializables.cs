@@ -1,0 +1,3 @@
+namespace SyneNo.UI2.MainUI
+{
+}
