@@ -151,9 +151,7 @@ namespace InterDtmShared.UI2
             // caller.
             try
             {
-                // The message text goes out as the content, despite the variable name.
-                string invokeIdTmp = message; // this is just pure passing on the UI to dtm !
-                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogMessage, invokeIdTmp);
+                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogMessage, message);
             }
             catch
             {
@@ -170,8 +168,7 @@ namespace InterDtmShared.UI2
         {
             try
             {
-                string invokeIdTmp = ex.Message; // this is just pure passing on the UI to dtm !
-                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogException, invokeIdTmp);
+                _messagesToDtm.HandleMessage(invokeId, viewId, MessageIds.LogException, ex.Message);
             }
             catch
             {
