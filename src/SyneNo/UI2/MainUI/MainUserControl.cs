@@ -8,6 +8,7 @@ using System.Xml;
 
 using InterDtmShared.UI2;
 using SyneNo.UI2.MainUI.Views;
+using SyneNo.UI2.Shared;
 using Interop.UI2TypeLib;
 
 namespace SyneNo.UI2.MainUI
@@ -81,7 +82,7 @@ namespace SyneNo.UI2.MainUI
 				DtmMessagingManager.RegisterUiAtDtm(this);
 
 				// Initialize and start views
-				if (FunctionId == "2020")
+				if (FunctionId == DtmFunctionIds.MainOperation)
 				{
 					// Only function id "2020" gets the operator view, and Terminate uses the same
 					// check.
@@ -117,7 +118,7 @@ namespace SyneNo.UI2.MainUI
       try
       {
         // Terminate views
-        if (FunctionId == "2020")
+        if (FunctionId == DtmFunctionIds.MainOperation)
         {
           TerminateView(_mainOperationViewUserControl);
         }
