@@ -35,12 +35,12 @@ namespace InterDtmShared.UI2
                 // The list begins with the control itself and ends with IntPtr.Zero, so index 3 is
                 // the third ancestor.
                 List<IntPtr> windows = new List<IntPtr>();
-                IntPtr windowService = controlToPatch.Handle;
-                windows.Add(windowService);
-                while (windowService != IntPtr.Zero)
+                IntPtr window = controlToPatch.Handle;
+                windows.Add(window);
+                while (window != IntPtr.Zero)
                 {
-                    windowService = GetParent(windowService);
-                    windows.Add(windowService);
+                    window = GetParent(window);
+                    windows.Add(window);
                 }
                 // A chain of only four entries puts Zero at index 3, which the following check
                 // skips.
